@@ -33,11 +33,8 @@ namespace _1505BSatEdit
         {
             Assembly thisAssembly = Assembly.GetExecutingAssembly();
 
-            AssemblyName thisName = new AssemblyName(thisAssembly.FullName);
-
-            string currentAssemblyShortName = thisName.Name.ToString();
             //Get the name of the requested assembly.
-            string packageAssemblyShortName = new System.Reflection.AssemblyName(senderArgs.Name).Name;
+            string packageAssemblyShortName = new AssemblyName(senderArgs.Name).Name;
             //Get the dll name, and concatenate the including folder name.
             string libraryName ="_1505BSatEdit."+ packageAssemblyShortName + ".dll";
 
